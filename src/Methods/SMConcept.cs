@@ -60,10 +60,10 @@ namespace SMLite.Methods
         public static (ushort, uint) ParseSMID(ulong value)
         {
             // Same split as SMIDToLibID, returned as (lib, id).
-            var i = (uint)(value / 10000);
-            var i_low = (ushort)(value - (ulong)i * 10000);
+            var id = (uint)(value / DifULongID);
+            var lib = (ushort)(value - (ulong)id * DifULongID);
             
-            return (i_low, i);
+            return (lib, id);
         }
 
         #endregion
