@@ -51,7 +51,7 @@ namespace SMLite.Methods
         {
             // Library goes in the high part here, the reverse of SMID: lib 5, id 42 gives
             // 50000042; ids of ten million or more overlap the next library.
-            return (ulong)lib * BigIDShifdt + id;
+            return lib * BigIDShifdt + id;
         }
 
         /// <summary>
