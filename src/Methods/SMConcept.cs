@@ -74,11 +74,10 @@ namespace SMLite.Methods
         public static Dictionary<ushort, List<uint>> SMIDsToDictionaryLibIDs(List<ulong> smids)
         {
             var result = new Dictionary<ushort, List<uint>>();
-            var libids = new LibID();
 
             foreach (var smid in smids)
             {
-                libids = SMIDToLibID(smid);
+                var libids = SMIDToLibID(smid);
 
                 if (result.TryGetValue(libids.lib, out var idList))
                 {
